@@ -186,15 +186,15 @@ public class WordGenerator : Photon.MonoBehaviour{
         }
         if (sarkiismi == "shapeofyou")
         {
-            // Here the stop index is 672. Calls take indices 0 to 672, which is 673 words, and
-            // later calls keep the last one.
-            if (artan == 672)
+            // Here the stop index is 665, the array's last. Calls take indices 0 to 665, which is
+            // 666 words, and later calls keep the last one.
+            if (artan == 665)
             {
                 return;
             }
             if (sayıicinx == 0)
             {
-                sayixicin = 672;
+                sayixicin = 665;
                 sayıicinx++;
             }
             artan++;

@@ -1,0 +1,110 @@
+// The scenes, built in code as Unity's scene files would hold them: objects under the names and
+// tags the scripts look up, and the fields the inspector would set.
+using System;
+using System.Linq;
+using System.Reflection;
+using UnityEngine;
+using UnityEngine.UI;
+using UnityStandIn;
+
+public static class Scenes
+{
+    public static void Register()
+    {
+        Engine.Scenes["menu"] = Menu;
+        Engine.Scenes["singleplayer"] = SinglePlayer;
+    }
+
+    static GameObject Obj(string name, bool active = true, string tag = null)
+    {
+        var go = new GameObject(name);
+        if (tag != null) go.tag = tag;
+        go.SetActive(active);
+        return go;
+    }
+
+    static Text Label(string name, string text = "", string tag = null, bool active = true)
+    {
+        Text t = Obj(name, active, tag).AddComponent<Text>();
+        t.text = text;
+        return t;
+    }
+
+    /// <summary>Gives each unset GameObject, Text, Image or Button field a fresh object named after the field.</summary>
+    static T Fill<T>(T script) where T : Component
+    {
+        foreach (FieldInfo f in script.GetType().GetFields(BindingFlags.Instance | BindingFlags.Public))
+        {
+            if (f.GetValue(script) != null) continue;
+            if (f.FieldType == typeof(GameObject)) f.SetValue(script, Obj(f.Name));
+            else if (f.FieldType == typeof(Text) || f.FieldType == typeof(Image) || f.FieldType == typeof(Button))
+                f.SetValue(script, Obj(f.Name).AddComponent(f.FieldType));
+        }
+        return script;
+    }
+
+    /// <summary>The main menu: title, play, settings and exit, and the settings panel (language, difficulty, sound), hidden at first.</summary>
+    static void Menu()
+    {
+        GameObject baslik = Obj("baslik"), play = Obj("playbutton"), exit = Obj("exitbutton"), settings = Obj("settingsbutton");
+        GameObject english = Obj("english", false), turkish = Obj("turkish", false), wordlangue = Obj("wordlangue", false);
+        GameObject on = Obj("onbutonu", false), off = Obj("offbutonu", false), volume = Obj("gamevolume", false);
+        GameObject easy = Obj("easyicin", false), normal = Obj("normalicin", false), zor = Obj("zoricin", false), zorluk = Obj("zorlukicin", false);
+
+        var s = Obj("settingsicin").AddComponent<settingsicin>();
+        s.baslik = baslik; s.playbutton = play; s.exitbutton = exit; s.settingsbutton = settings;
+        s.english = english; s.turkish = turkish; s.wordlangue = wordlangue;
+        s.onbutonu = on; s.offbutonu = off; s.gamevolume = volume;
+        s.easyicin = easy; s.normalicin = normal; s.zoricin = zor; s.zorlukicin = zorluk;
+
+        var ses = Obj("sesicin").AddComponent<sesicin>();
+        ses.baslik = baslik; ses.playbutton = play; ses.exitbutton = exit; ses.settingsbutton = settings;
+        ses.englishicinx = english; ses.turkishicinx = turkish; ses.wordlangue = wordlangue;
+        ses.onbutonu = on; ses.offbutonu = off; ses.gamevolume = volume;
+        ses.easyicin = easy; ses.normalicin = normal; ses.zoricin = zor; ses.zorlukicin = zorluk;
+        ses.a = Label("soundicin", "ax");
+        ses.onicin = Label("ontext", "On");
+        ses.officin = Label("offtext", "Off");
+        ses.onicin.transform.SetParent(on.transform);
+        ses.officin.transform.SetParent(off.transform);
+
+        var z = Obj("zorlukicinbu").AddComponent<zorlukicinbu>();
+        z.baslik = baslik; z.playbutton = play; z.exitbutton = exit; z.settingsbutton = settings;
+        z.englishicinx = english; z.turkishicinx = turkish; z.wordlangue = wordlangue;
+        z.onbutonu = on; z.offbutonu = off; z.gamevolume = volume;
+        z.easyicin = easy; z.normalicin = normal; z.zoricin = zor; z.zorlukicin = zorluk;
+        z.ay = Label("zorluk", "normal");
+        z.easytexticin = Label("easytext", "easy");
+        z.normaltexticin = Label("normaltext", "normal");
+        z.hardtexticin = Label("zortext", "zor");
+        z.easytexticin.transform.SetParent(easy.transform);
+        z.normaltexticin.transform.SetParent(normal.transform);
+        z.hardtexticin.transform.SetParent(zor.transform);
+
+        Obj("zorlukayarlama").AddComponent<zorlukayarlama>();
+        Obj("secimlericin").AddComponent<secimlericin>();
+        var sarki = Obj("secmesarkix").AddComponent<secmesarkix>();
+        sarki.degistirilcekasset = Label("sarki");
+        sarki.degistiricilek = Label("sarkiadi");
+    }
+
+    /// <summary>Single player: the word sources with the language label ("ax" English, "ac" Turkish) and the difficulty or song label.</summary>
+    static void SinglePlayer()
+    {
+        Text dil = Label("soundicin 1", "ax");
+        Text zorluk = Label("zorlukicin", "normal");
+        Text sayac = Label("sayac");
+
+        var single = Obj("singleicingenerator").AddComponent<singleicingenerator>();
+        single.ax = dil;
+        single.zorlukicin = zorluk;
+        single.textd = sayac;
+
+        GameObject g = Obj("WordGenerator");
+        g.AddComponent<PhotonView>();
+        var words = g.AddComponent<WordGenerator>();
+        words.ax = dil;
+        words.zorlukicin = zorluk;
+        words.textd = sayac;
+    }
+}

@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public class cubeicinonline : MonoBehaviour {
+	public int sayma;
+}

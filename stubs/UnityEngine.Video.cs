@@ -1,0 +1,10 @@
+// Stand-in for Unity's UnityEngine.Video: a player that only keeps its time.
+namespace UnityEngine.Video
+{
+    public class VideoPlayer : Behaviour
+    {
+        public double time;
+        public bool isPlaying;
+        public void Play() => isPlaying = true;
+    }
+}
