@@ -164,7 +164,7 @@ public class odalarigoster : Photon.MonoBehaviour {
 		}
 	}
 
-	public virtual void OnRoomJoinFailed(){
+	public virtual void OnPhotonRandomJoinFailed(){
 		Debug.Log("OnPhotonRandomJoinFailed() was called by PUN. No random room available, so we create one. Calling: PhotonNetwork.CreateRoom(null, new RoomOptions() {maxPlayers = 4}, null);");
 	}
 

@@ -74,7 +74,7 @@ public class para : Photon.MonoBehaviour
 	}
 	public void ujxx(){	//nedense bunun adı +x olmalı
 		axxc+=1;
-		ExitGames.Client.Photon.Hashtable myCustomProperties3 = new ExitGames.Client.Photon.Hashtable () { { "Kills", axxc }	//burada degerler 1 artıyor. Kills degerinde
+		ExitGames.Client.Photon.Hashtable myCustomProperties3 = new ExitGames.Client.Photon.Hashtable () { { "Killsx", axxc }	//burada degerler 1 artıyor. Killsx degerinde
 		};
 		PhotonNetwork.player.SetCustomProperties (myCustomProperties3);	//photon networkten bu hashtable readini cıkardık ki ve bunu böyle tabulasterde gosterecegiz. 
 		photonView.RPC ("RpcMajx", PhotonTargets.All, (int)PhotonNetwork.player.CustomProperties ["Killsx"]);	//udpate yapıyor rastgele harflerin random kelimelerin sayısını update yapıyor

@@ -48,6 +48,7 @@ public void SetOn(){
 		onicin.color = Color.green;
 		officin.color = Color.red;
 		a.text = "ax";
+		PlayerPrefs.SetString ("sound", "on");
 		englishicinx.SetActive (false);
 		turkishicinx.SetActive (false);
 		wordlangue.SetActive (false);
@@ -69,6 +70,7 @@ public void SetOn(){
 		officin.color = Color.green;
 		onicin.color = Color.red;
 		a.text = "ac";
+		PlayerPrefs.SetString ("sound", "off");
 		englishicinx.SetActive (false);
 		turkishicinx.SetActive (false);
 	easyicin.SetActive (false);

@@ -397,7 +397,7 @@ public class wordgeneratoronline : Photon.MonoBehaviour
             }
             else
             {
-                oldValue = oldValue + score;
+                oldValue = score;
                 p.SetCustomProperties(new Hashtable { { "xp", oldValue } });
             }
         }
