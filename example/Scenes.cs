@@ -13,6 +13,7 @@ public static class Scenes
     {
         Engine.Scenes["menu"] = Menu;
         Engine.Scenes["singleplayer"] = SinglePlayer;
+        Engine.Scenes["Main"] = Duel;
     }
 
     static GameObject Obj(string name, bool active = true, string tag = null)
@@ -106,5 +107,106 @@ public static class Scenes
         words.ax = dil;
         words.zorlukicin = zorluk;
         words.textd = sayac;
+    }
+
+    /// <summary>
+    /// The lobby and the duel: "oda" connects and finds or makes a room; once two players are in,
+    /// the Canvas's word manager starts and the words come. Also registers the Player and word prefabs.
+    /// </summary>
+    static void Duel()
+    {
+        Text word = Label("TEXT", "0");
+        Label("zorlukicin", "normal");
+        Label("soundicin 1", "ax");
+        Text wins = Label("kelimekazanmatext", "0");
+        Text user1 = Label("userx"), user2 = Label("userx2");
+        user1.enabled = user2.enabled = false;
+        Obj("Cube").AddComponent<cubeicinonline>();
+        GameObject cam = Obj("Main Camera", tag: "MainCamera");
+        cam.AddComponent<Camera>();
+        cam.AddComponent<AudioSource>();
+        Text textb = Label("score1text", "0", "textb"), texta = Label("score2text", "0", "texta");
+        Text scoreLabel = Label("Score", "0", "Score");
+
+        GameObject scorez = Obj("scorez", tag: "scorez");
+        var counters = scorez.AddComponent<scoreicinnn>();
+        counters.b = textb;
+        counters.e = texta;
+        var badges = Obj("scoreicin").AddComponent<scoreicin>();
+        badges.score = scoreLabel;
+        Fill(badges);
+        var copy = Obj("scorescoreesit").AddComponent<scorescoreesit>();
+        copy.b = textb;
+        copy.acilcak = Label("scorecopy");
+        var keyboard = Obj("openkeyboard").AddComponent<openkeyboard>();
+
+        // The match input field comes first, so that once it is shown the host types into it.
+        GameObject matchInput = Obj("input", false);
+        var field = matchInput.AddComponent<InputField>();
+        field.textComponent = Label("inputtext");
+        field.textComponent.transform.SetParent(matchInput.transform);
+        GameObject usernameInput = Obj("username");
+        usernameInput.AddComponent<InputField>().textComponent = Label("usernametext");
+        usernameInput.GetComponent<InputField>().textComponent.transform.SetParent(usernameInput.transform);
+        Image usernameImage = usernameInput.AddComponent<Image>();
+        GameObject placeholder = Obj("usernameplaceholder");
+        placeholder.transform.SetParent(usernameInput.transform);
+
+        GameObject canvas = Obj("Canvas", tag: "icin");
+        var manager = canvas.AddComponent<WordManager>();
+        manager.enabled = false;
+        var timer = canvas.AddComponent<WordTimer>();
+        timer.wordManager = manager;
+        var spawner = canvas.AddComponent<WordSpawner>();
+        spawner.wordCanvas = canvas.transform;
+        matchInput.AddComponent<WordInput>().wordManager = manager;
+        matchInput.GetComponent<WordInput>().mainInputField = field;
+
+        GameObject one = Obj("player1"), two = Obj("player2");
+        two.transform.rotation = Quaternion.Euler(0, 180, 0);
+
+        GameObject oda = Obj("oda");
+        var photon = oda.AddComponent<photonmanager>();
+        var lobby = oda.AddComponent<odalarigoster>();
+        lobby.ax = photon;
+        lobby.player1 = one;
+        lobby.player2 = two;
+        lobby.wordtimer = manager;
+        lobby.a = Label("roomsearch");
+        lobby.b = Label("roommessage");
+        lobby.c = Label("roomname", "room1");
+        lobby.username = lobby.usenrmaeınputtext = usernameInput.GetComponent<InputField>().textComponent;
+        lobby.usernameınputımage = usernameImage;
+        lobby.usernameplaceholder = placeholder;
+        lobby.user1 = user1;
+        lobby.user2 = user2;
+        lobby.pleasewait = Label("pleasewait", "please wait");
+        lobby.pleasewait.enabled = false;
+        lobby.onlinepeople = Label("onlinepeople");
+        lobby.enabledkontrol = Label("enabledkontrol");
+        lobby.enabledkontrol.enabled = false;
+        lobby.ınputiicn = matchInput;
+        Fill(lobby);
+        lobby.score1.SetActive(false);
+        lobby.score2.SetActive(false);
+        lobby.axxxxxxxxx.enabled = false;
+
+        manager.keyboard = lobby;
+        manager.wordSpawner = spawner;
+        manager.mainInputField = field;
+        manager.openkeyboard = keyboard;
+
+        GameObject wordPrefab = Obj("Word");
+        wordPrefab.AddComponent<WordDisplay>().text = wordPrefab.AddComponent<Text>();
+        spawner.wordPrefab = Engine.MakePrefab("Word", wordPrefab);
+
+        GameObject player = Obj("Player");
+        player.AddComponent<PhotonView>();
+        player.AddComponent<wordgeneratoronline>();
+        var score = player.AddComponent<para>();
+        var typing = player.AddComponent<wordinputicin>();
+        typing.cfgh = score;
+        typing.wordxxxx = wordPrefab.GetComponent<WordDisplay>();
+        Engine.MakePrefab("Player", player);
     }
 }

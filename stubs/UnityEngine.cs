@@ -243,7 +243,7 @@ namespace UnityEngine
         public static void Log(object message) => Engine.Print(message?.ToString());
         public static void LogWarning(object message) => Engine.Print("warning: " + message);
         public static void LogError(object message) => Engine.Print("error: " + message);
-        public static void LogException(Exception e) => Engine.Print($"exception: {e.GetType().Name}: {e.Message}");
+        public static void LogException(Exception e) => Engine.Print($"exception: {e.GetType().Name} in {e.TargetSite?.DeclaringType?.Name}.{e.TargetSite?.Name}: {e.Message}");
     }
 
     public static class PlayerPrefs

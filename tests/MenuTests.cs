@@ -81,6 +81,6 @@ public class MenuTests
         var label = Play.Script<secmesarkix>("secmesarkix").degistirilcekasset;
         play.Line("/click secmesarkix c faded");
         Assert.Equal("faded", label.text);
-        Assert.Contains("scene 'Main' is not in this build", play.Output.ToString());
+        Assert.Equal("Main", Engine.Scene);
     }
 }
