@@ -57,7 +57,7 @@ public class Host
                 case "frames": Run(int.Parse(rest)); return true;
                 case "labels": Labels(); return true;
                 case "other": Other(rest.Split(' ')); break;
-                default: output.WriteLine("commands: /click OBJECT METHOD [ARG], /select FIELD, /set LABEL TEXT, /frames N, /labels, /other create|join|leave NICK [ROOM], /quit"); return true;
+                default: output.WriteLine("commands: /click OBJECT METHOD [ARG...], /select FIELD, /set LABEL TEXT, /frames N, /labels, /other create|join|leave NICK [ROOM], /quit"); return true;
             }
         }
         else
@@ -86,17 +86,22 @@ public class Host
             return;
         }
         var now = Snapshot();
+        bool Changed(Transform p) => p != null && (!before.TryGetValue(p.gameObject, out string o) || !now.TryGetValue(p.gameObject, out string n) || o != n);
         foreach (var pair in now)
         {
             before.TryGetValue(pair.Key, out string old);
             if (old == pair.Value) continue;
-            if (pair.Key is Text t) output.WriteLine($"  {t.gameObject.name}: {Quote(pair.Value)}");
-            else if (((GameObject)pair.Key).GetComponent<Text>() == null) output.WriteLine($"  {(pair.Value == "on" ? "shown" : "hidden")} {((GameObject)pair.Key).name}");
+            if (pair.Key is Text t) output.WriteLine($"  {Name(t.gameObject)}: {Quote(pair.Value)}");
+            else if (pair.Key is GameObject g && g.GetComponent<Text>() == null && !Changed(g.transform.parent))
+                output.WriteLine($"  {(pair.Value == "on" ? "shown" : "hidden")} {g.name}");
         }
         foreach (var pair in before)
-            if (!now.ContainsKey(pair.Key) && pair.Key is GameObject g && pair.Value == "on") output.WriteLine($"  gone {g.name}");
+            if (!now.ContainsKey(pair.Key) && pair.Key is GameObject g && pair.Value == "on" && g.transform.parent == null) output.WriteLine($"  gone {g.name}");
         before = now;
     }
+
+    /// <summary>A label's name, after its parent's where it has one.</summary>
+    static string Name(GameObject g) => g.transform.parent == null ? g.name : g.transform.parent.gameObject.name + "/" + g.name;
 
     static string Quote(string text) => text == null ? "(off)" : "\"" + text + "\"";
 
@@ -118,7 +123,7 @@ public class Host
         foreach (GameObject g in Engine.Objects)
         {
             Text t = g.GetComponent<Text>();
-            if (t != null && t.isActiveAndEnabled) output.WriteLine($"  {g.name}: {Quote(t.text)}");
+            if (t != null && t.isActiveAndEnabled) output.WriteLine($"  {Name(g)}: {Quote(t.text)}");
         }
     }
 
@@ -139,23 +144,23 @@ public class Host
         return null;
     }
 
-    /// <summary>A button's click: a public method of a script on the named object, with an optional argument.</summary>
+    /// <summary>A button's click: a public method of a script on the named object, with its arguments.</summary>
     void Click(string text)
     {
         GameObject go = Target(text, out string rest);
-        string[] args = (rest ?? "").Split(' ', 2);
-        if (go == null || args[0] == "")
+        string[] args = (rest ?? "").Split(' ', StringSplitOptions.RemoveEmptyEntries);
+        if (go == null || args.Length == 0)
         {
-            output.WriteLine($"/click OBJECT METHOD [ARG]: no object or method in '{text}'");
+            output.WriteLine($"/click OBJECT METHOD [ARG...]: no object or method in '{text}'");
             return;
         }
-        int count = args.Length > 1 ? 1 : 0;
+        int count = args.Length - 1;
         foreach (MonoBehaviour script in go.GetComponentsInChildren<MonoBehaviour>().Where(s => s.gameObject == go))
         {
             MethodInfo m = script.GetType().GetMethods(BindingFlags.Instance | BindingFlags.Public)
                 .FirstOrDefault(x => x.Name == args[0] && x.GetParameters().Length == count);
             if (m == null) continue;
-            object[] values = count == 0 ? null : new[] { Convert.ChangeType(args[1], m.GetParameters()[0].ParameterType) };
+            object[] values = m.GetParameters().Select((p, i) => Convert.ChangeType(args[i + 1], p.ParameterType)).ToArray();
             try
             {
                 object result = m.Invoke(script, values);

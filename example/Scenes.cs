@@ -4,6 +4,7 @@ using System;
 using System.Linq;
 using System.Reflection;
 using UnityEngine;
+using UnityEngine.Networking;
 using UnityEngine.UI;
 using UnityStandIn;
 
@@ -14,6 +15,7 @@ public static class Scenes
         Engine.Scenes["menu"] = Menu;
         Engine.Scenes["singleplayer"] = SinglePlayer;
         Engine.Scenes["Main"] = Duel;
+        Engine.Scenes["scoreboard"] = Scoreboard;
     }
 
     static GameObject Obj(string name, bool active = true, string tag = null)
@@ -208,5 +210,63 @@ public static class Scenes
         typing.cfgh = score;
         typing.wordxxxx = wordPrefab.GetComponent<WordDisplay>();
         Engine.MakePrefab("Player", player);
+    }
+
+    static Sprite[] Blank(string name, int count) => Enumerable.Range(0, count).Select(i => new Sprite { name = name + i }).ToArray();
+
+    /// <summary>
+    /// The UNet scoreboard, run as a host: a GameManager, the board with its row prefab, and the
+    /// local player, whose UniqueID sends its name to the board.
+    /// </summary>
+    static void Scoreboard()
+    {
+        var game = Obj("GameManager").AddComponent<GameManager>();
+        game.pseudo = "ali";
+        game.team = "no";
+        Obj("Main Camera", tag: "MainCamera").AddComponent<Camera>();
+
+        GameObject row = Obj("row");
+        row.AddComponent<RectTransform>();
+        row.AddComponent<Image>();
+        var bar = row.AddComponent<GestionPlayerScoreBar>();
+        foreach (FieldInfo f in typeof(GestionPlayerScoreBar).GetFields().Where(f => f.FieldType == typeof(Text)))
+        {
+            var text = Label(f.Name);
+            text.transform.SetParent(row.transform);
+            f.SetValue(bar, text);
+        }
+        bar.rank = Obj("rank").AddComponent<Image>();
+        bar.rank.transform.SetParent(row.transform);
+        bar.rankImg = Blank("rank", 12);
+
+        GameObject net = Obj("NetworkManager");
+        var manager = net.AddComponent<NetworkManager_Custom>();
+        GameObject boardObject = Obj("Tableau_score");
+        boardObject.AddComponent<NetworkIdentity>();
+        var board = boardObject.AddComponent<Tableau_score>();
+        board.net = manager;
+        board.ObjForScoreboard = Engine.MakePrefab("row", row);
+        board.BgPrefabScore = Blank("background", 2);
+        board.ScoreBoardPanel = Obj("ScoreBoardPanel", false);
+        board.ScoreBoardPanelTeam = Obj("ScoreBoardPanelTeam", false);
+        board.IndexPositionInstantiateObj = Obj("players").transform;
+        board.IndexPositionInstantiateTeamRed = Obj("red").transform;
+        board.IndexPositionInstantiateTeamBlue = Obj("blue").transform;
+        board.IndexPositionInstantiateObj.SetParent(board.ScoreBoardPanel.transform);
+        board.IndexPositionInstantiateTeamRed.SetParent(board.ScoreBoardPanelTeam.transform);
+        board.IndexPositionInstantiateTeamBlue.SetParent(board.ScoreBoardPanelTeam.transform);
+        board.countPlayers = Label("countPlayers");
+        board.countPlayersTeamRed = Label("countPlayersTeamRed");
+        board.countPlayersTeamBlue = Label("countPlayersTeamBlue");
+        manager.StartHost();
+
+        GameObject player = Obj("Player");
+        var id = player.AddComponent<NetworkIdentity>();
+        var unique = player.AddComponent<UniqueID>();
+        unique.netManager = id;
+        unique.Cam = Obj("PlayerCamera", false);
+        unique.Cam.AddComponent<Camera>();
+        unique.Cam.transform.SetParent(player.transform);
+        NetworkServer.AddPlayerForConnection(new NetworkConnection { connectionId = 1 }, player, 0);
     }
 }

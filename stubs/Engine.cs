@@ -48,9 +48,14 @@ namespace UnityStandIn
 
         internal static void Remove(GameObject go)
         {
-            foreach (Transform child in go.transform.children.ToList()) Remove(child.gameObject);
-            go.destroyed = true;
             go.transform.SetParent(null);
+            Destroyed(go);
+        }
+
+        static void Destroyed(GameObject go)
+        {
+            foreach (Transform child in go.transform.children) Destroyed(child.gameObject);
+            go.destroyed = true;
             objects.Remove(go);
         }
 
