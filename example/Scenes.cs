@@ -46,43 +46,37 @@ public static class Scenes
         return script;
     }
 
+    /// <summary>Points each GameObject field at the menu object of its name (englishicinx: english).</summary>
+    static T Wire<T>(T script, System.Collections.Generic.Dictionary<string, GameObject> menu)
+    {
+        foreach (FieldInfo f in typeof(T).GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.DeclaredOnly).Where(f => f.FieldType == typeof(GameObject)))
+            f.SetValue(script, menu[f.Name.Replace("icinx", "")]);
+        return script;
+    }
+
     /// <summary>The main menu: title, play, settings and exit, and the settings panel (language, difficulty, sound), hidden at first.</summary>
     static void Menu()
     {
-        GameObject baslik = Obj("baslik"), play = Obj("playbutton"), exit = Obj("exitbutton"), settings = Obj("settingsbutton");
-        GameObject english = Obj("english", false), turkish = Obj("turkish", false), wordlangue = Obj("wordlangue", false);
-        GameObject on = Obj("onbutonu", false), off = Obj("offbutonu", false), volume = Obj("gamevolume", false);
-        GameObject easy = Obj("easyicin", false), normal = Obj("normalicin", false), zor = Obj("zoricin", false), zorluk = Obj("zorlukicin", false);
+        var menu = new[] { "baslik", "playbutton", "exitbutton", "settingsbutton" }.Select(n => Obj(n))
+            .Concat(new[] { "english", "turkish", "wordlangue", "onbutonu", "offbutonu", "gamevolume", "easyicin", "normalicin", "zoricin", "zorlukicin" }.Select(n => Obj(n, false)))
+            .ToDictionary(g => g.name);
 
-        var s = Obj("settingsicin").AddComponent<settingsicin>();
-        s.baslik = baslik; s.playbutton = play; s.exitbutton = exit; s.settingsbutton = settings;
-        s.english = english; s.turkish = turkish; s.wordlangue = wordlangue;
-        s.onbutonu = on; s.offbutonu = off; s.gamevolume = volume;
-        s.easyicin = easy; s.normalicin = normal; s.zoricin = zor; s.zorlukicin = zorluk;
-
-        var ses = Obj("sesicin").AddComponent<sesicin>();
-        ses.baslik = baslik; ses.playbutton = play; ses.exitbutton = exit; ses.settingsbutton = settings;
-        ses.englishicinx = english; ses.turkishicinx = turkish; ses.wordlangue = wordlangue;
-        ses.onbutonu = on; ses.offbutonu = off; ses.gamevolume = volume;
-        ses.easyicin = easy; ses.normalicin = normal; ses.zoricin = zor; ses.zorlukicin = zorluk;
+        Wire(Obj("settingsicin").AddComponent<settingsicin>(), menu);
+        var ses = Wire(Obj("sesicin").AddComponent<sesicin>(), menu);
         ses.a = Label("soundicin", "ax");
         ses.onicin = Label("ontext", "On");
         ses.officin = Label("offtext", "Off");
-        ses.onicin.transform.SetParent(on.transform);
-        ses.officin.transform.SetParent(off.transform);
+        ses.onicin.transform.SetParent(menu["onbutonu"].transform);
+        ses.officin.transform.SetParent(menu["offbutonu"].transform);
 
-        var z = Obj("zorlukicinbu").AddComponent<zorlukicinbu>();
-        z.baslik = baslik; z.playbutton = play; z.exitbutton = exit; z.settingsbutton = settings;
-        z.englishicinx = english; z.turkishicinx = turkish; z.wordlangue = wordlangue;
-        z.onbutonu = on; z.offbutonu = off; z.gamevolume = volume;
-        z.easyicin = easy; z.normalicin = normal; z.zoricin = zor; z.zorlukicin = zorluk;
+        var z = Wire(Obj("zorlukicinbu").AddComponent<zorlukicinbu>(), menu);
         z.ay = Label("zorluk", "normal");
         z.easytexticin = Label("easytext", "easy");
         z.normaltexticin = Label("normaltext", "normal");
         z.hardtexticin = Label("zortext", "zor");
-        z.easytexticin.transform.SetParent(easy.transform);
-        z.normaltexticin.transform.SetParent(normal.transform);
-        z.hardtexticin.transform.SetParent(zor.transform);
+        z.easytexticin.transform.SetParent(menu["easyicin"].transform);
+        z.normaltexticin.transform.SetParent(menu["normalicin"].transform);
+        z.hardtexticin.transform.SetParent(menu["zoricin"].transform);
 
         Obj("zorlukayarlama").AddComponent<zorlukayarlama>();
         Obj("secimlericin").AddComponent<secimlericin>();

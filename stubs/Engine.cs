@@ -224,7 +224,7 @@ namespace UnityStandIn
         }
 
         static List<MonoBehaviour> Running() =>
-            Active().SelectMany(g => g.components.OfType<MonoBehaviour>().Where(m => m.enabled && m.gameObject == g)).ToList();
+            Active().SelectMany(g => g.components.OfType<MonoBehaviour>().Where(m => m.enabled)).ToList();
 
         /// <summary>Destroys every object not kept and runs the scene's builder.</summary>
         public static void Load(string name)

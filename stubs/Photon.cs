@@ -32,7 +32,7 @@ namespace Photon
 [AttributeUsage(AttributeTargets.Method)]
 public class PunRPC : Attribute { }
 
-public enum PhotonTargets { All, Others, MasterClient, AllBuffered, OthersBuffered, AllViaServer, AllBufferedViaServer }
+public enum PhotonTargets { All, Others }
 
 public class PhotonStream { }
 
@@ -50,16 +50,13 @@ public class RoomInfo
     internal readonly List<PhotonPlayer> players = new List<PhotonPlayer>();
     public string Name { get; internal set; }
     public byte MaxPlayers { get; internal set; }
-    public bool IsOpen { get; internal set; } = true;
     public int PlayerCount => players.Count;
     public override string ToString() => $"Room '{Name}' {PlayerCount}/{MaxPlayers} players";
 }
 
 public class PhotonPlayer
 {
-    public int ID { get; internal set; }
     public string NickName = "";
-    public bool IsLocal { get; internal set; }
     public ExitGames.Client.Photon.Hashtable CustomProperties { get; } = new ExitGames.Client.Photon.Hashtable();
     internal RoomInfo room;
     internal bool inLobby;
@@ -69,20 +66,16 @@ public class PhotonPlayer
     {
         foreach (var pair in props) CustomProperties[pair.Key] = pair.Value;
     }
-
-    public override string ToString() => $"#{ID} '{NickName}'";
 }
 
 public class PhotonView : UnityEngine.MonoBehaviour
 {
     public PhotonPlayer owner;
-    public int viewID;
-    public bool isMine => owner != null && owner.IsLocal;
 
     /// <summary>Runs the [PunRPC] method of that name on this object's scripts (here, the local client).</summary>
     public void RPC(string methodName, PhotonTargets target, params object[] parameters)
     {
-        if (target == PhotonTargets.Others || target == PhotonTargets.OthersBuffered) return;
+        if (target == PhotonTargets.Others) return;
         bool found = false;
         foreach (var script in gameObject.GetComponentsInChildren<UnityEngine.MonoBehaviour>())
             foreach (MethodInfo m in script.GetType().GetMethods(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic))
@@ -98,7 +91,7 @@ public class PhotonView : UnityEngine.MonoBehaviour
                         throw e.InnerException;
                     }
                 }
-        if (!found) Debug.LogError($"PhotonView {viewID} has no [PunRPC] method {methodName}");
+        if (!found) Debug.LogError($"PhotonView on {gameObject.name} has no [PunRPC] method {methodName}");
     }
 }
 
@@ -107,9 +100,8 @@ public static class PhotonNetwork
 {
     static readonly List<PhotonPlayer> connectedPlayers = new List<PhotonPlayer>();
     static readonly List<RoomInfo> rooms = new List<RoomInfo>();
-    static int lastId, lastView;
 
-    public static PhotonPlayer player { get; private set; } = new PhotonPlayer { IsLocal = true };
+    public static PhotonPlayer player { get; private set; } = new PhotonPlayer();
     public static bool connected => connectedPlayers.Contains(player);
     public static bool insideLobby => player.inLobby;
     public static RoomInfo room => player.room;
@@ -120,8 +112,7 @@ public static class PhotonNetwork
     {
         connectedPlayers.Clear();
         rooms.Clear();
-        lastId = lastView = 0;
-        player = new PhotonPlayer { IsLocal = true };
+        player = new PhotonPlayer();
     }
 
     /// <summary>Connects and, as PUN does by default, joins the lobby.</summary>
@@ -129,8 +120,6 @@ public static class PhotonNetwork
     {
         if (connected) return false;
         Connect(player);
-        Engine.SendToAll("OnConnectedToMaster");
-        Engine.SendToAll("OnJoinedLobby");
         return true;
     }
 
@@ -138,7 +127,6 @@ public static class PhotonNetwork
     {
         if (!connected || player.room != null) return false;
         player.inLobby = true;
-        Engine.SendToAll("OnJoinedLobby");
         return true;
     }
 
@@ -157,7 +145,6 @@ public static class PhotonNetwork
             Engine.SendToAll("OnPhotonCreateRoomFailed", new object[] { (short)32766, error });
             return false;
         }
-        Engine.SendToAll("OnCreatedRoom");
         Engine.SendToAll("OnJoinedRoom");
         return true;
     }
@@ -208,7 +195,6 @@ public static class PhotonNetwork
         GameObject go = UnityEngine.Object.Instantiate(prefab, position, rotation);
         PhotonView view = go.GetComponent<PhotonView>() ?? go.AddComponent<PhotonView>();
         view.owner = player;
-        view.viewID = ++lastView;
         return go;
     }
 
@@ -216,12 +202,11 @@ public static class PhotonNetwork
 
     static void Connect(PhotonPlayer p)
     {
-        p.ID = ++lastId;
         p.inLobby = true;
         connectedPlayers.Add(p);
     }
 
-    static RoomInfo OpenRoom() => rooms.FirstOrDefault(r => r.IsOpen && (r.MaxPlayers == 0 || r.PlayerCount < r.MaxPlayers));
+    static RoomInfo OpenRoom() => rooms.FirstOrDefault(r => (r.MaxPlayers == 0 || r.PlayerCount < r.MaxPlayers));
 
     static string Create(PhotonPlayer p, string name, byte maxPlayers)
     {
@@ -235,7 +220,7 @@ public static class PhotonNetwork
     static string Join(PhotonPlayer p, RoomInfo room)
     {
         if (room == null) return "Game does not exist";
-        if (!room.IsOpen || (room.MaxPlayers != 0 && room.PlayerCount >= room.MaxPlayers)) return "Game full";
+        if (room.MaxPlayers != 0 && room.PlayerCount >= room.MaxPlayers) return "Game full";
         room.players.Add(p);
         p.room = room;
         p.inLobby = false;

@@ -4,7 +4,6 @@ namespace UnityEngine.Video
     public class VideoPlayer : Behaviour
     {
         public double time;
-        public bool isPlaying;
-        public void Play() => isPlaying = true;
+        public void Play() { }
     }
 }

@@ -12,8 +12,6 @@ namespace UnityEngine
     {
         public string name;
 
-        public static GameObject Instantiate(GameObject original) => Engine.Clone(original, null);
-        public static GameObject Instantiate(GameObject original, Transform parent) => Engine.Clone(original, parent);
         public static GameObject Instantiate(GameObject original, Vector3 position, Quaternion rotation, Transform parent = null)
         {
             GameObject go = Engine.Clone(original, parent);
@@ -77,13 +75,11 @@ namespace UnityEngine
         }
 
         public T GetComponent<T>() => (T)(object)components.FirstOrDefault(c => c is T);
-        public T GetComponentInChildren<T>() => GetComponentsInChildren<T>().FirstOrDefault();
         public T[] GetComponentsInChildren<T>() =>
             components.OfType<T>().Concat(transform.children.SelectMany(c => c.gameObject.GetComponentsInChildren<T>())).ToArray();
 
         public static GameObject Find(string name) => Engine.Active().FirstOrDefault(g => g.name == name);
         public static GameObject FindGameObjectWithTag(string tag) => Engine.Active().FirstOrDefault(g => g.tag == tag);
-        public static GameObject[] FindGameObjectsWithTag(string tag) => Engine.Active().Where(g => g.tag == tag).ToArray();
     }
 
     public class Component : Object
@@ -92,7 +88,6 @@ namespace UnityEngine
         public Transform transform => gameObject.transform;
         public string tag => gameObject.tag;
         public T GetComponent<T>() => gameObject.GetComponent<T>();
-        public T GetComponentInChildren<T>() => gameObject.GetComponentInChildren<T>();
     }
 
     public class Behaviour : Component
@@ -113,14 +108,11 @@ namespace UnityEngine
             Engine.Step(r);
             return new Coroutine();
         }
-        public void StopAllCoroutines() => routines.Clear();
     }
 
     public class Coroutine { }
 
-    public class YieldInstruction { }
-
-    public class WaitForSeconds : YieldInstruction
+    public class WaitForSeconds
     {
         internal readonly float seconds;
         public WaitForSeconds(float seconds) { this.seconds = seconds; }
@@ -166,15 +158,11 @@ namespace UnityEngine
 
     public class Sprite : Object { }
 
-    public class AudioClip : Object { }
-
     public class AudioSource : Behaviour
     {
         public float time;
-        public bool isPlaying;
         public int playCount;
-        public void Play() { isPlaying = true; playCount++; }
-        public void Stop() => isPlaying = false;
+        public void Play() => playCount++;
         public void SetScheduledEndTime(double time) { }
     }
 
@@ -211,18 +199,16 @@ namespace UnityEngine
         public static Color green => new Color(0, 1, 0);
         public static Color red => new Color(1, 0, 0);
         public static Color white => new Color(1, 1, 1);
-        public static Color black => new Color(0, 0, 0);
         public static bool operator ==(Color p, Color q) => p.r == q.r && p.g == q.g && p.b == q.b && p.a == q.a;
         public static bool operator !=(Color p, Color q) => !(p == q);
         public override bool Equals(object o) => o is Color c && c == this;
         public override int GetHashCode() => (r, g, b, a).GetHashCode();
-        public override string ToString() => this == green ? "green" : this == red ? "red" : this == white ? "white" : this == black ? "black" : $"({r}, {g}, {b}, {a})";
+        public override string ToString() => this == green ? "green" : this == red ? "red" : this == white ? "white" : $"({r}, {g}, {b}, {a})";
     }
 
     public static class Time
     {
         public static float time { get; internal set; }
-        public static float deltaTime => Engine.TimeStep;
     }
 
     public static class Random
@@ -251,7 +237,6 @@ namespace UnityEngine
         internal static readonly Dictionary<string, string> values = new Dictionary<string, string>();
         public static void SetString(string key, string value) => values[key] = value;
         public static string GetString(string key, string defaultValue = "") => values.TryGetValue(key, out var v) ? v : defaultValue;
-        public static bool HasKey(string key) => values.ContainsKey(key);
         public static void Save() { }
     }
 
