@@ -100,6 +100,7 @@ public static class PhotonNetwork
 {
     static readonly List<PhotonPlayer> connectedPlayers = new List<PhotonPlayer>();
     static readonly List<RoomInfo> rooms = new List<RoomInfo>();
+    static readonly List<GameObject> instantiated = new List<GameObject>();
 
     public static PhotonPlayer player { get; private set; } = new PhotonPlayer();
     public static bool connected => connectedPlayers.Contains(player);
@@ -112,6 +113,7 @@ public static class PhotonNetwork
     {
         connectedPlayers.Clear();
         rooms.Clear();
+        instantiated.Clear();
         player = new PhotonPlayer();
     }
 
@@ -175,10 +177,13 @@ public static class PhotonNetwork
         return true;
     }
 
+    /// <summary>Leaves the room; as PUN does, the objects this client instantiated there are destroyed.</summary>
     public static bool LeaveRoom(bool becomeInactive = true)
     {
         if (player.room == null) return false;
         Leave(player);
+        instantiated.ForEach(UnityEngine.Object.Destroy);
+        instantiated.Clear();
         Engine.SendToAll("OnLeftRoom");
         return true;
     }
@@ -195,6 +200,7 @@ public static class PhotonNetwork
         GameObject go = UnityEngine.Object.Instantiate(prefab, position, rotation);
         PhotonView view = go.GetComponent<PhotonView>() ?? go.AddComponent<PhotonView>();
         view.owner = player;
+        instantiated.Add(go);
         return go;
     }
 

@@ -68,6 +68,7 @@ public class DuelTests
         play.Line("/other create can r3", "/other leave veli", "/click oda rastgelegirx");
         Assert.Equal("r3", PhotonNetwork.room.Name);
         Assert.Equal(new[] { "can", "ali" }, PhotonNetwork.playerList.Select(p => p.NickName));
+        Assert.Single(Engine.Objects, g => g.name == "Player(Clone)");
     }
 
     [Fact]
