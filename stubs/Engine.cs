@@ -93,8 +93,7 @@ namespace UnityStandIn
             copy.prefab = true; // no Awake until the fields are copied
             foreach (Component c in original.components)
             {
-                Component n = c is Transform ? (c.GetType() == typeof(Transform) ? copy.transform : copy.AddComponent(c.GetType())) : copy.AddComponent(c.GetType());
-                map[c] = n;
+                map[c] = c.GetType() == typeof(Transform) ? copy.transform : copy.AddComponent(c.GetType());
             }
             copy.prefab = false;
             foreach (Transform child in original.transform.children)
