@@ -54,10 +54,11 @@ public class Host
                 case "click": Click(rest); break;
                 case "select": Select(rest); break;
                 case "set": Set(rest); break;
+                case "enable": Enable(rest); break;
                 case "frames": Run(int.Parse(rest)); return true;
                 case "labels": Labels(); return true;
                 case "other": Other(rest.Split(' ')); break;
-                default: output.WriteLine("commands: /click OBJECT METHOD [ARG...], /select FIELD, /set LABEL TEXT, /frames N, /labels, /other create|join|leave NICK [ROOM], /quit"); return true;
+                default: output.WriteLine("commands: /click OBJECT METHOD [ARG...], /select FIELD, /set LABEL TEXT, /enable OBJECT SCRIPT on|off, /frames N, /labels, /other create|join|leave NICK [ROOM], /quit"); return true;
             }
         }
         else
@@ -191,6 +192,16 @@ public class Host
         Text t = Target(text, out string rest)?.GetComponent<Text>();
         if (t == null) output.WriteLine($"no label in '{text}'");
         else t.text = rest;
+    }
+
+    /// <summary>The inspector's tick box: switches a script of the named object on or off.</summary>
+    void Enable(string text)
+    {
+        GameObject go = Target(text, out string rest);
+        string[] args = (rest ?? "").Split(' ');
+        MonoBehaviour script = go?.GetComponentsInChildren<MonoBehaviour>().FirstOrDefault(s => s.gameObject == go && s.GetType().Name == args[0]);
+        if (script == null || args.Length != 2 || (args[1] != "on" && args[1] != "off")) output.WriteLine($"/enable OBJECT SCRIPT on|off: no script or state in '{text}'");
+        else script.enabled = args[1] == "on";
     }
 
     /// <summary>Plays the other player on the stand-in server.</summary>

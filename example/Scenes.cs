@@ -15,7 +15,8 @@ public static class Scenes
         Engine.Scenes["menu"] = Menu;
         Engine.Scenes["singleplayer"] = SinglePlayer;
         Engine.Scenes["Main"] = Duel;
-        Engine.Scenes["scoreboard"] = Scoreboard;
+        Engine.Scenes["scoreboard"] = () => Scoreboard(false, "no");
+        Engine.Scenes["scoreboardteam"] = () => Scoreboard(true, "red");
     }
 
     static GameObject Obj(string name, bool active = true, string tag = null)
@@ -153,6 +154,7 @@ public static class Scenes
         manager.enabled = false;
         var timer = canvas.AddComponent<WordTimer>();
         timer.wordManager = manager;
+        canvas.AddComponent<wordtimeron>().enabled = false;
         var spawner = canvas.AddComponent<WordSpawner>();
         spawner.wordCanvas = canvas.transform;
         matchInput.AddComponent<WordInput>().wordManager = manager;
@@ -199,6 +201,7 @@ public static class Scenes
         GameObject player = Obj("Player");
         player.AddComponent<PhotonView>();
         player.AddComponent<wordgeneratoronline>();
+        player.AddComponent<WordManagerOn>();
         var score = player.AddComponent<para>();
         var typing = player.AddComponent<wordinputicin>();
         typing.cfgh = score;
@@ -210,13 +213,14 @@ public static class Scenes
 
     /// <summary>
     /// The UNet scoreboard, run as a host: a GameManager, the board with its row prefab, and the
-    /// local player, whose UniqueID sends its name to the board.
+    /// local player, whose UniqueID sends its name to the board. A team scene waits for launch.
     /// </summary>
-    static void Scoreboard()
+    static void Scoreboard(bool teamScene, string team)
     {
         var game = Obj("GameManager").AddComponent<GameManager>();
         game.pseudo = "ali";
-        game.team = "no";
+        game.TeamScene = teamScene;
+        game.team = team;
         Obj("Main Camera", tag: "MainCamera").AddComponent<Camera>();
 
         GameObject row = Obj("row");

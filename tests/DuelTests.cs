@@ -128,11 +128,12 @@ public class DuelTests
     public void WordtimeronShrinksTheDelayEverySpawnDownToOneSecond()
     {
         var play = Duel();
-        GameObject canvas = Play.Obj("Canvas");
-        canvas.GetComponent<WordTimer>().enabled = false;
-        var timer = canvas.AddComponent<wordtimeron>();
+        var timer = Play.Script<wordtimeron>("Canvas");
+        Assert.False(timer.enabled);
         int words = Play.Script<WordManager>("Canvas").words.Count;
-        play.Line("/frames 1");
+        play.Line("/enable Canvas WordTimer off");
+        Assert.Equal(words, Play.Script<WordManager>("Canvas").words.Count);
+        play.Line("/enable Canvas wordtimeron on");
         Assert.Equal(words + 1, Play.Script<WordManager>("Canvas").words.Count);
         Assert.Equal(1.5f * .99f, timer.wordDelay, 4);
         play.Line("/frames 600");
@@ -223,18 +224,18 @@ public class DuelTests
     [Fact]
     public void WordManagerOnAddsAndScoresWordsFromThePlayersGenerator()
     {
-        var play = Duel();
-        var on = Player.AddComponent<WordManagerOn>();
-        play.Line("/frames 1");
-        on.AddWord();
-        string word = on.words[0].word;
+        var play = Duel().Line("/enable Canvas WordTimer off", "/click Player(Clone) AddWord");
+        var on = Player.GetComponent<WordManagerOn>();
+        string word = on.words.Single().word;
         Assert.Equal(word, Play.Text("TEXT"));
-        on.TypeLetter('#');
-        foreach (char c in word.Substring(0, word.Length - 1)) on.TypeLetter(c);
+        Assert.Contains(Engine.Objects, g => g.name == "Word(Clone)" && g.GetComponent<Text>().text == word);
+        play.Line("/click Player(Clone) TypeLetter #");
+        foreach (char c in word.Substring(0, word.Length - 1)) play.Line("/click Player(Clone) TypeLetter " + c);
         Assert.Single(on.words);
-        on.TypeLetter(word[^1]);
+        play.Line("/click Player(Clone) TypeLetter " + word[^1]);
         Assert.Empty(on.words);
         Assert.Equal(1, PhotonNetwork.player.CustomProperties["Kills"]);
+        Assert.Equal("1", Play.Text("score1text"));
     }
 
     [Fact]

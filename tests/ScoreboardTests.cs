@@ -60,19 +60,22 @@ public class ScoreboardTests
     [Fact]
     public void PanelsAndCountsFollowTheTeamScene()
     {
-        var play = new Play("scoreboard");
+        new Play("scoreboard");
         Assert.NotNull(Play.Obj("ScoreBoardPanel"));
         Assert.Null(Play.Obj("ScoreBoardPanelTeam"));
 
-        GameManager.instance.TeamScene = true;
-        play.Line("/frames 1");
-        Assert.Null(Play.Obj("ScoreBoardPanelTeam"));
-        GameManager.instance.team = "red";
-        play.Line("/click Tableau_score CmdAddPlayerToList veli 7 0 1 5 red", "/click Tableau_score CmdAddPlayerToList can 8 0 1 5 blue");
+        var play = new Play("scoreboardteam");
+        Assert.Null(Play.Obj("ScoreBoardPanel"));
+        Assert.Empty(Tableau_score.instance.playersList);
+        Assert.NotNull(Play.Obj("Main Camera"));
+
+        play.Line("/click Moi launch");
         Assert.NotNull(Play.Obj("ScoreBoardPanelTeam"));
-        Assert.Single(Rows("red"));
-        Assert.Single(Rows("blue"));
+        Assert.Equal("<color=#000000>ali</color>", Names("red").Single());
         Assert.Equal("[<color=#ffa500ff>1</color>]", Play.Text("countPlayersTeamRed"));
+        Assert.Equal("[<color=#ffa500ff>0</color>]", Play.Text("countPlayersTeamBlue"));
+        play.Line("/click Tableau_score CmdAddPlayerToList can 8 0 1 5 blue");
+        Assert.Single(Rows("blue"));
         Assert.Equal("[<color=#ffa500ff>1</color>]", Play.Text("countPlayersTeamBlue"));
     }
 
