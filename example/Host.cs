@@ -156,7 +156,7 @@ public class Host
             return;
         }
         int count = args.Length - 1;
-        foreach (MonoBehaviour script in go.GetComponentsInChildren<MonoBehaviour>().Where(s => s.gameObject == go))
+        foreach (MonoBehaviour script in go.GetComponents<MonoBehaviour>())
         {
             MethodInfo m = script.GetType().GetMethods(BindingFlags.Instance | BindingFlags.Public)
                 .FirstOrDefault(x => x.Name == args[0] && x.GetParameters().Length == count);
@@ -199,7 +199,7 @@ public class Host
     {
         GameObject go = Target(text, out string rest);
         string[] args = (rest ?? "").Split(' ');
-        MonoBehaviour script = go?.GetComponentsInChildren<MonoBehaviour>().FirstOrDefault(s => s.gameObject == go && s.GetType().Name == args[0]);
+        MonoBehaviour script = go?.GetComponents<MonoBehaviour>().FirstOrDefault(s => s.GetType().Name == args[0]);
         if (script == null || args.Length != 2 || (args[1] != "on" && args[1] != "off")) output.WriteLine($"/enable OBJECT SCRIPT on|off: no script or state in '{text}'");
         else script.enabled = args[1] == "on";
     }
