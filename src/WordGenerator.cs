@@ -169,7 +169,7 @@ public class WordGenerator : Photon.MonoBehaviour{
         {
             // Once artan reaches 178, further calls do nothing and cx keeps the last word. For
             // example, calls take indices 0 to 178, which is 179 words, and then it stops.
-            if (artan == 178)
+            if (artan >= 178)
             {
                 return;
             }
@@ -188,7 +188,7 @@ public class WordGenerator : Photon.MonoBehaviour{
         {
             // Here the stop index is 665, the array's last. Calls take indices 0 to 665, which is
             // 666 words, and later calls keep the last one.
-            if (artan == 665)
+            if (artan >= 665)
             {
                 return;
             }
@@ -203,7 +203,7 @@ public class WordGenerator : Photon.MonoBehaviour{
         if (sarkiismi == "justinbiebersorry")
         {
             // Here the stop index is 364. After index 364 has been read, cx stays on that word.
-            if (artan == 364)
+            if (artan >= 364)
             {
                 return;
             }
@@ -217,8 +217,8 @@ public class WordGenerator : Photon.MonoBehaviour{
         }
         if (sarkiismi == "snakes")
         {
-            // Here the stop index is 683. Once artan equals it, no further word is read.
-            if (artan == 683)
+            // Here the stop index is 683. Once artan reaches it, no further word is read.
+            if (artan >= 683)
             {
                 return;
             }

@@ -271,7 +271,7 @@ public class singleicingenerator : MonoBehaviour
         {
             // 178 is the last index read. Once artan reaches it, further calls leave cx on the
             // final word instead of wrapping around.
-            if (artan != 178)
+            if (artan < 178)
             {
                 // True only on the first song call after Start, whichever song that is.
                 if (sayıicinx == 0)
@@ -292,9 +292,9 @@ public class singleicingenerator : MonoBehaviour
         // These checks are not chained with else, but only one can match because the names differ.
         if (sarkiismi == "shapeofyou")
         {
-            // Stops at index 672. If artan has already passed 672 while playing a longer run, this
-            // test never becomes false.
-            if (artan != 672)
+            // Stops at index 672, and also when artan has already passed 672 while playing a longer
+            // run.
+            if (artan < 672)
             {
                 // The same once-only flag is shared with the other songs, so this is skipped if
                 // another song ran first.
@@ -315,7 +315,7 @@ public class singleicingenerator : MonoBehaviour
         if (sarkiismi == "justinbiebersorry")
         {
             // Reading stops at index 364.
-            if (artan != 364)
+            if (artan < 364)
             {
                 // Runs only if this is the first song played since Start.
                 if (sayıicinx == 0)

@@ -105,7 +105,7 @@ public class wordgeneratoronline : Photon.MonoBehaviour
         // word at the new index becomes cx.
         if (sarkiismi == "faded")
         {
-            if (artan == 178)
+            if (artan >= 178)
             {
 
 
@@ -131,7 +131,7 @@ public class wordgeneratoronline : Photon.MonoBehaviour
 
         if (sarkiismi == "shapeofyou")
         {
-            if (artan == 672)
+            if (artan >= 672)
             {
 
 
@@ -152,7 +152,7 @@ public class wordgeneratoronline : Photon.MonoBehaviour
 
         if (sarkiismi == "justinbiebersorry")
         {
-            if (artan == 364)
+            if (artan >= 364)
             {
 
 
@@ -173,7 +173,7 @@ public class wordgeneratoronline : Photon.MonoBehaviour
 
         if (sarkiismi == "snakes")
         {
-            if (artan == 683)
+            if (artan >= 683)
             {
 
 

@@ -38,6 +38,9 @@ public class WordSourceTests
         Assert.Equal(song, got.Take(song.Length));
         Assert.Equal(song[^1], got[^1]);
         Assert.Equal(song.Length - 1, single.sayixicin);
+
+        play.Line("/set zorlukicin faded");
+        Assert.Equal(song[^1], single.GetRandomWord());
     }
 
     [Fact]
@@ -60,6 +63,8 @@ public class WordSourceTests
             string[] got = Enumerable.Range(0, song.Length + 1).Select(_ => generator.GetRandomWord()).ToArray();
             Assert.Equal(song, got.Take(song.Length));
             Assert.Equal(song[^1], got[^1]);
+            play.Line("/set zorlukicin faded");
+            Assert.Equal(song[^1], generator.GetRandomWord());
             Assert.DoesNotContain("exception", string.Join("\n", Engine.Log));
         }
     }
