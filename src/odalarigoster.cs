@@ -197,6 +197,13 @@ public class odalarigoster : Photon.MonoBehaviour {
 	public void rastgelegirx()	//yeni kelimelerle baslamasi icin leaveroom ve join controlleri yapıyor
 	{
 		PhotonNetwork.LeaveRoom (true);	//servers show you as inactive in any room and they could re-send certain events.
+		StartCoroutine (rastgelegirxicin ());
+	}
+	IEnumerator rastgelegirxicin(){
+		// The leave ends later: PUN takes the lobby and room joins only once this client is back in the lobby.
+		while (!PhotonNetwork.insideLobby) {
+			yield return null;
+		}
 		PhotonNetwork.JoinLobby ();	//logictir aması matchmakingte photon havuzunda olanlarla karsılacsınız, cıkmadan girmek error olusturacaktır
 		PhotonNetwork.JoinRandomRoom ();	//This method may get a number of properties for a room as parameter and will return either success or an error code. If it succeeds, it has started to look for a game
 	}

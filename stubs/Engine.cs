@@ -198,11 +198,12 @@ namespace UnityStandIn
             r.resumeAt = r.body.Current is WaitForSeconds w ? Time.time + w.seconds : Time.time;
         }
 
-        /// <summary>Runs one frame: Start for scripts that are newly on, Update, coroutines, then a pending scene load.</summary>
+        /// <summary>Runs one frame: Photon's loop, Start for scripts that are newly on, Update, coroutines, then a pending scene load.</summary>
         public static void Frame()
         {
             frame++;
             Time.time += TimeStep;
+            PhotonNetwork.Service();
             foreach (MonoBehaviour mb in Running())
                 if (!mb.started)
                 {

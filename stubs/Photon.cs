@@ -60,6 +60,7 @@ public class PhotonPlayer
     public ExitGames.Client.Photon.Hashtable CustomProperties { get; } = new ExitGames.Client.Photon.Hashtable();
     internal RoomInfo room;
     internal bool inLobby;
+    internal bool leaving;
 
     /// <summary>Merges the given keys into this player's properties.</summary>
     public void SetCustomProperties(ExitGames.Client.Photon.Hashtable props)
@@ -108,6 +109,8 @@ public static class PhotonNetwork
     public static RoomInfo room => player.room;
     public static int countOfPlayers => connectedPlayers.Count;
     public static PhotonPlayer[] playerList => player.room?.players.ToArray() ?? new PhotonPlayer[0];
+    /// <summary>Connected and not on the way back from a room to the master server.</summary>
+    static bool ready => connected && !player.leaving;
 
     internal static void Reset()
     {
@@ -127,7 +130,7 @@ public static class PhotonNetwork
 
     public static bool JoinLobby()
     {
-        if (!connected || player.room != null) return false;
+        if (!ready || player.room != null) return false;
         player.inLobby = true;
         return true;
     }
@@ -136,7 +139,7 @@ public static class PhotonNetwork
 
     public static bool CreateRoom(string roomName, RoomOptions options, TypedLobby lobby)
     {
-        if (!connected || player.room != null)
+        if (!ready || player.room != null)
         {
             Debug.LogError("CreateRoom needs a connection and no room");
             return false;
@@ -153,7 +156,7 @@ public static class PhotonNetwork
 
     public static bool JoinRoom(string roomName)
     {
-        if (!connected || player.room != null) return false;
+        if (!ready || player.room != null) return false;
         string error = Join(player, rooms.FirstOrDefault(r => r.Name == roomName));
         if (error != null)
         {
@@ -167,7 +170,11 @@ public static class PhotonNetwork
     /// <summary>Joins the first open room with room left, else PUN's random-join failure.</summary>
     public static bool JoinRandomRoom()
     {
-        if (!connected || player.room != null) return false;
+        if (!ready || player.room != null)
+        {
+            Debug.LogError("JoinRandomRoom needs the master server and no room");
+            return false;
+        }
         if (Join(player, OpenRoom()) != null)
         {
             Engine.SendToAll("OnPhotonRandomJoinFailed", new object[] { (short)32760, "No match found" });
@@ -177,11 +184,16 @@ public static class PhotonNetwork
         return true;
     }
 
-    /// <summary>Leaves the room; as PUN does, the objects this client instantiated there are destroyed.</summary>
+    /// <summary>
+    /// Leaves the room; as PUN does, the objects this client instantiated there are destroyed, and the
+    /// client takes no join until it is back on the master server and in the lobby, a frame later.
+    /// </summary>
     public static bool LeaveRoom(bool becomeInactive = true)
     {
         if (player.room == null) return false;
         Leave(player);
+        player.inLobby = false;
+        player.leaving = true;
         instantiated.ForEach(UnityEngine.Object.Destroy);
         instantiated.Clear();
         Engine.SendToAll("OnLeftRoom");
@@ -202,6 +214,14 @@ public static class PhotonNetwork
         view.owner = player;
         instantiated.Add(go);
         return go;
+    }
+
+    /// <summary>Run by each frame, as PUN's own loop: a client that left a room is back in the lobby.</summary>
+    internal static void Service()
+    {
+        if (!player.leaving) return;
+        player.leaving = false;
+        player.inLobby = true;
     }
 
     // The server side, shared by the local client and the other players the host plays.
