@@ -58,9 +58,9 @@ public class WordManager : MonoBehaviour
     public void Update()
     {
         this.sesicin = GameObject.Find("Main Camera").GetComponent<AudioSource>();
-        paraicin = GameObject.Find("Player(Clone)").GetComponent<para>();
+        paraicin = GameObject.Find("Player(Clone)")?.GetComponent<para>();
         textgereken = GameObject.Find("TEXT").GetComponent<Text>();
-        aaa = GameObject.Find("Player(Clone)").GetComponent<wordgeneratoronline>();
+        aaa = GameObject.Find("Player(Clone)")?.GetComponent<wordgeneratoronline>();
     }
 
     private IEnumerator ara()
