@@ -244,10 +244,9 @@ public class wordgeneratoronline : Photon.MonoBehaviour
 
 
     /// <summary>
-    /// Broadcasts a Word object through the "kelime" RPC. The receiving method takes a bool, so the
-    /// argument has to match that signature on the receiver.
+    /// Broadcasts a bool through the "kelime" RPC, which sets lk.ackapa on every client.
     /// </summary>
-    public void Setwordx(Word a)
+    public void Setwordx(bool a)
     {
 
         photonView.RPC("kelime", PhotonTargets.All, a);

@@ -204,6 +204,8 @@ public class DuelTests
         var manager = Play.Script<WordManager>("Canvas");
         Assert.Equal(4, Play.Script<cubeicinonline>("Cube").sayma);
         Assert.True(manager.saniyie == 2 && manager.saniyiex == 2 && manager.khgj == 3);
+        online.Setwordx(false);
+        Assert.False(manager.ackapa);
 
         score.ujxx();
         score.ujxx();
