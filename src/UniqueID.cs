@@ -77,7 +77,7 @@ public class UniqueID : NetworkBehaviour
 
     private void EnvoiTableau(string pse, int id, string team)
     {
-        Tableau_score.instance.CmdAddPlayerToList(pse, id, Random.Range(0, 20), Random.Range(0, 10), Random.Range(0, 20), team);
+        Tableau_score.instance.CmdAddPlayerToList(pse, id, 0, 0, 0, team);
     }
    
     public void idchange(int id)

@@ -24,11 +24,11 @@ public class ScoreboardTests
         Assert.NotNull(Play.Obj("Moi"));
 
         var row = Rows("players").Single();
-        MPPlayer me = Tableau_score.instance.playersList.Single();
         Assert.Equal("<color=#000000>ali</color>", row.pseudo.text);
-        Assert.Equal($"<color=#000000>{me.lvl:00}</color>", row.level.text);
+        foreach (Text count in new[] { row.level, row.kills, row.deats })
+            Assert.Equal("<color=#000000>00</color>", count.text);
         Assert.Equal("background0", row.GetComponent<Image>().sprite.name);
-        Assert.Same(row.rankImg[me.lvl], row.rank.sprite);
+        Assert.Same(row.rankImg[0], row.rank.sprite);
         Assert.Equal("[<color=#ffa500ff>1</color>]", Play.Text("countPlayers"));
     }
 
