@@ -146,11 +146,11 @@ public class DuelTests
         var play = Duel();
         var lobby = Play.Script<odalarigoster>("oda");
         string word = Play.Text("TEXT");
-        play.Line("#" + word.Substring(0, word.Length - 1));
+        play.Line("#" + word.Substring(0, 1));
         Assert.Equal("0", Play.Text("score1text"));
         lobby.keyboard.text = "typed";
 
-        play.Line(word.Substring(word.Length - 1));
+        play.Line(word.Substring(1));
         Assert.Equal("1", Play.Text("score1text"));
         Assert.Equal(1, PhotonNetwork.player.CustomProperties["Kills"]);
         Assert.Equal("", lobby.keyboard.text);
