@@ -36,11 +36,11 @@ public int d;
 	public void CmdAdjustScore(){
 		if (icin) {
 						xx += 1;
-						UpdateHealthbarx (xx);
+						CmdADD ();
 		}
 		if (!icin) {
 			zz+=1;
-			UpdateHealthbar(zz);
+			CmdADDx ();
 		}
 
 	}
@@ -53,9 +53,10 @@ public int d;
 
 		GameObject k = GameObject.FindGameObjectWithTag ("textb");
 		b = k.GetComponent<Text> ();
+		e = GameObject.FindGameObjectWithTag ("texta").GetComponent<Text> ();
 
-		b.text = a.ToString();
-		e.text = d.ToString ();
+		b.text = d.ToString();
+		e.text = a.ToString ();
 
 			}
 	public void c(){
