@@ -144,8 +144,8 @@ public class odalarigoster : Photon.MonoBehaviour {
 		}
 	}
 	/// <summary>
-	/// Joins the room whose name equals a.text. Every room with a different name writes the
-	/// not-exists message to b.
+	/// Joins the room whose name equals a.text. Only when no room has that name is the not-exists
+	/// message written to b.
 	/// </summary>
 	public void fillBrowserx(){	//direct join to not full room
 		RoomInfo[] rooms = PhotonNetwork.GetRoomList();
@@ -158,6 +158,8 @@ public class odalarigoster : Photon.MonoBehaviour {
 					PhotonNetwork.JoinRoom(a.text);
 					Debug.Log ("This room exists !");
 				}
+				b.text = string.Empty;
+				break;
 			} else {
 				b.text = "This room not exists !";
 			}

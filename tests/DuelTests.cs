@@ -49,7 +49,7 @@ public class DuelTests
 
         play.Line("/set roomsearch r2", "/click oda fillBrowserx");
         Assert.Equal("r2", PhotonNetwork.room.Name);
-        Assert.Equal("This room not exists !", Play.Text("roommessage"));
+        Assert.Equal("", Play.Text("roommessage"));
 
         play.Line("/set roomsearch r3", "/click oda fillBrowser");
         Assert.Equal("r3", Play.Text("roomsearch"));
