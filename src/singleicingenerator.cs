@@ -358,9 +358,8 @@ public class singleicingenerator : MonoBehaviour
                 acmakapama = false;
                 // The int overload of Random.Range excludes the maximum, so the index runs from 0
                 // to Length - 1. For example, a 10-word list gives indexes 0 to 9.
-                int int35 = Random.Range(0, wordListeasy.Length);
-                string word35 = wordListeasy[int35];
-                cx = word35;
+                int wordIndex = Random.Range(0, wordListeasy.Length);
+                cx = wordListeasy[wordIndex];
 
             }
             else if (s == "normal")
@@ -368,9 +367,8 @@ public class singleicingenerator : MonoBehaviour
                 // Cleared the same way as in the easy branch.
                 acmakapama = false;
                 // The max bound is exclusive, so every index is valid.
-                int int36 = Random.Range(0, wordListnormal.Length);
-                string word36 = wordListnormal[int36];
-                cx = word36;
+                int wordIndex = Random.Range(0, wordListnormal.Length);
+                cx = wordListnormal[wordIndex];
 
             }
             else if (s == "zor")
@@ -378,9 +376,8 @@ public class singleicingenerator : MonoBehaviour
                 // Cleared the same way as in the other random branches.
                 acmakapama = false;
                 // The max bound is exclusive, as in the other branches.
-                int int37 = Random.Range(0, wordListzor.Length);
-                string word37 = wordListzor[int37];
-                cx = word37;
+                int wordIndex = Random.Range(0, wordListzor.Length);
+                cx = wordListzor[wordIndex];
 
             }
         }
@@ -393,9 +390,8 @@ public class singleicingenerator : MonoBehaviour
                 // Cleared on a random Turkish pick.
                 acmakapama = false;
                 // The index is drawn from 0 to Length - 1.
-                int int38 = Random.Range(0, wordListturkisheasy.Length);
-                string word38 = wordListturkisheasy[int38];
-                cx = word38;
+                int wordIndex = Random.Range(0, wordListturkisheasy.Length);
+                cx = wordListturkisheasy[wordIndex];
 
             }
             // The text must match exactly and is case-sensitive.
@@ -404,9 +400,8 @@ public class singleicingenerator : MonoBehaviour
                 // Cleared on a random Turkish pick.
                 acmakapama = false;
                 // The exclusive upper bound keeps the index inside the list.
-                int int39 = Random.Range(0, wordListturkishnormal.Length);
-                string word39 = wordListturkishnormal[int39];
-                cx = word39;
+                int wordIndex = Random.Range(0, wordListturkishnormal.Length);
+                cx = wordListturkishnormal[wordIndex];
 
             }
             // "zor" is the hard difficulty for both languages.
@@ -415,9 +410,8 @@ public class singleicingenerator : MonoBehaviour
                 // Cleared on a random Turkish pick.
                 acmakapama = false;
                 // The exclusive upper bound keeps the index inside the list.
-                int int40 = Random.Range(0, wordListturkishzor.Length);
-                string word40 = wordListturkishzor[int40];
-                cx = word40;
+                int wordIndex = Random.Range(0, wordListturkishzor.Length);
+                cx = wordListturkishzor[wordIndex];
 
             }
             // Any label text other than the three difficulties is treated as a song name,
