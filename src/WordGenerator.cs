@@ -253,10 +253,9 @@ public class WordGenerator : Photon.MonoBehaviour{
                 // In Unity, the integer Random.Range excludes the upper bound. For a list of 3
                 // words it yields 0, 1 or 2. An empty list would give 0 and indexing it would
                 // throw.
-                int wordSize = Random.Range(0, wordListeasy.Length);
-                string x = wordListeasy[wordSize];
+                int wordIndex = Random.Range(0, wordListeasy.Length);
                 ExitGames.Client.Photon.Hashtable hashTableName = new ExitGames.Client.Photon.Hashtable();
-                hashTableName.Add("word", x);
+                hashTableName.Add("word", wordListeasy[wordIndex]);
                 // The word is first stored as this player's custom property under the key "word".
                 // The RPC then sends the value read back from that property.
                 PhotonNetwork.player.SetCustomProperties(hashTableName);
@@ -268,18 +267,16 @@ public class WordGenerator : Photon.MonoBehaviour{
             else if (zorlukicin.text == "normal")
             {
                 acmakapama = false;
-                int wordSize = Random.Range(0, wordListnormal.Length);
-                string x = wordListnormal[wordSize];
+                int wordIndex = Random.Range(0, wordListnormal.Length);
                 // Normal and hard English words stay local. Other players do not receive this
                 // word.
-                cx = x;
+                cx = wordListnormal[wordIndex];
             }
             else if (zorlukicin.text == "zor")
             {
                 acmakapama = false;
-                int wordSize = Random.Range(0, wordListzor.Length);
-                string x = wordListzor[wordSize];
-                cx = x;
+                int wordIndex = Random.Range(0, wordListzor.Length);
+                cx = wordListzor[wordIndex];
             }
             else
             {
@@ -297,23 +294,20 @@ public class WordGenerator : Photon.MonoBehaviour{
                 acmakapama = false;
                 // Random.Range excludes the upper bound here too, so every index is valid as long
                 // as the list is not empty.
-                int wordSize = Random.Range(0, wordListturkisheasy.Length);
-                string x = wordListturkisheasy[wordSize];
-                cx = x;
+                int wordIndex = Random.Range(0, wordListturkisheasy.Length);
+                cx = wordListturkisheasy[wordIndex];
             }
             else if (zorlukicin.text == "normal")
             {
                 acmakapama = false;
-                int wordSize = Random.Range(0, wordListturkishnormal.Length);
-                string x = wordListturkishnormal[wordSize];
-                cx = x;
+                int wordIndex = Random.Range(0, wordListturkishnormal.Length);
+                cx = wordListturkishnormal[wordIndex];
             }
             else if (zorlukicin.text == "zor")
             {
                 acmakapama = false;
-                int wordSize = Random.Range(0, wordListturkishzor.Length);
-                string x = wordListturkishzor[wordSize];
-                cx = x;
+                int wordIndex = Random.Range(0, wordListturkishzor.Length);
+                cx = wordListturkishzor[wordIndex];
             }
             else
             {
