@@ -212,28 +212,25 @@ public class wordgeneratoronline : Photon.MonoBehaviour
                     acmakapama = false;
 
                             // UnityEngine.Random.Range with int arguments excludes the upper
-                            // bound, so r runs from 0 to Length - 1. For example, with a list of 4
-                            // words it picks 0 to 3.
-                            int r = UnityEngine.Random.Range(0, wordListeasy.Length);
-                            string word = wordListeasy[r];
+                            // bound, so wordIndex runs from 0 to Length - 1. For example, with a list
+                            // of 4 words it picks 0 to 3.
+                            int wordIndex = UnityEngine.Random.Range(0, wordListeasy.Length);
                             // The sender does not set cx here. cx changes only when the gonder RPC
                             // runs on this client, so the value returned right after this call can
                             // still be the old word.
-                            SetWord(word);
+                            SetWord(wordListeasy[wordIndex]);
             }
             else if (zorlukayarlama == "normal")
             {
                     acmakapama = false;
-                            int r2 = UnityEngine.Random.Range(0, wordListnormal.Length);
-                            string word2 = wordListnormal[r2];
-                            SetWord(word2);
+                            int wordIndex = UnityEngine.Random.Range(0, wordListnormal.Length);
+                            SetWord(wordListnormal[wordIndex]);
             }
             else if (zorlukayarlama == "zor")
             {
                         acmakapama = false;
-                        int r4 = UnityEngine.Random.Range(0, wordListzor.Length);
-                        string word4 = wordListzor[r4];
-                        SetWord(word4);
+                        int wordIndex = UnityEngine.Random.Range(0, wordListzor.Length);
+                        SetWord(wordListzor[wordIndex]);
             }
 
         }
@@ -258,10 +255,9 @@ public class wordgeneratoronline : Photon.MonoBehaviour
     /// Sends the chosen word to all clients, including this one, so every player sees the same
     /// word.
     /// </summary>
-    void SetWord(string x)
+    void SetWord(string word)
     {
-        string l = x;
-         photonView.RPC("gonder", PhotonTargets.All, l);
+         photonView.RPC("gonder", PhotonTargets.All, word);
 
     }
 
