@@ -4,12 +4,12 @@ using UnityEngine.Networking;
 
 public class scoreicinnn : NetworkBehaviour {
 	/// <summary>
-	/// With a hook set, clients run UpdateHealthbar on each new value, and the hook itself must
+	/// With a hook set, clients run UpdateScore on each new value, and the hook itself must
 	/// store it.
 	/// </summary>
-	[SyncVar(hook = "UpdateHealthbar")]
+	[SyncVar(hook = "UpdateScore")]
 	public int a;
-	[SyncVar(hook = "UpdateHealthbarx")]
+	[SyncVar(hook = "UpdateScorex")]
 public int d;
 	public bool icin;
 	public bool icinx;
@@ -24,13 +24,13 @@ public int d;
 		xx = 0;
 
 	}
-	void UpdateHealthbar (int phealth){
-		a = phealth;
+	void UpdateScore (int score){
+		a = score;
 		e.text = a.ToString();
 	}
 
-	void UpdateHealthbarx (int phealthz){
-		d = phealthz;
+	void UpdateScorex (int scorex){
+		d = scorex;
 		b.text = d.ToString();
 	}
 	public void CmdAdjustScore(){
