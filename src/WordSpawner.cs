@@ -17,8 +17,8 @@ public class WordSpawner : MonoBehaviour
         Vector3 randomRange = new Vector3(Random.Range(0, 100.0f), 100f);
         Vector3 randomPosition = new Vector3(Random.Range(-8.86f, 8.82f), 5.02f);
         
-        Vector3 melo = new Vector3(0,6);
-        GameObject wordObject = Instantiate(wordPrefab, melo, Quaternion.identity, wordCanvas);
+        Vector3 spawnPosition = new Vector3(0,6);
+        GameObject wordObject = Instantiate(wordPrefab, spawnPosition, Quaternion.identity, wordCanvas);
         WordDisplay wordDisplay = wordObject.GetComponent<WordDisplay>();
 
         return wordDisplay;

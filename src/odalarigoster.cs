@@ -91,7 +91,7 @@ public class odalarigoster : Photon.MonoBehaviour {
 				wordtimer.enabled = true;
 				user1.enabled = true;
 				user2.enabled = true;
-				foreach (PhotonPlayer fgg in PhotonNetwork.playerList) {
+				foreach (PhotonPlayer photonPlayer in PhotonNetwork.playerList) {
 					// Only the instance whose rotation y is exactly 0 pushes both nicknames to the
 					// word generator.
 					if (aaa.gameObject.transform.rotation.y == 0) {	//eğer photon player üstünde duruyorsa kelimeleri tasarlayacak yoksa tasarlamayacak

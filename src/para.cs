@@ -29,10 +29,10 @@ public class para : Photon.MonoBehaviour
 
 	void Update () {
 		// Looked up every frame. hhhhh keeps its last value when no "scorez" object exists.
-		GameObject da = GameObject.FindGameObjectWithTag("scorez");
-		if (da != null)
+		GameObject scoreObject = GameObject.FindGameObjectWithTag("scorez");
+		if (scoreObject != null)
 		{
-			hhhhh = da.GetComponent<scoreicinnn>();
+			hhhhh = scoreObject.GetComponent<scoreicinnn>();
 		}
 		// Static, so it points at whichever para instance ran Update last.
 		ax = gameObject;
@@ -106,17 +106,17 @@ public class para : Photon.MonoBehaviour
 	public void RpcMaj(int score){
 		// Found by tag so each client updates its own scene text, whichever player object gets the
 		// RPC.
-		GameObject dc = GameObject.FindGameObjectWithTag("textb");	//ayrı client üzerinde aynı textleri update etmek icin findgameobjectwithtag ile buluyor
+		GameObject textObject = GameObject.FindGameObjectWithTag("textb");	//ayrı client üzerinde aynı textleri update etmek icin findgameobjectwithtag ile buluyor
 		///asagıdaki scoreler icinde, score tagı ile scripti buluyor
-		b = dc.GetComponent<Text>();	//bunu photonda playerlerde var
+		b = textObject.GetComponent<Text>();	//bunu photonda playerlerde var
 
 		b.text = score.ToString ();	//score 1 deg	
 		score1x = score;	//score1x chat script deki assgningauthority methodu icin
 	}
 	[PunRPC]	//her zaman gelecek clientler
 	public void RpcMajx(int scorex){
-		GameObject dx = GameObject.FindGameObjectWithTag("texta");	//rpc numaralandırılmıs model的 methodların a ve b olarak numaralandırılması gerekiyor
-		e = dx.GetComponent<Text>();
+		GameObject textObject = GameObject.FindGameObjectWithTag("texta");	//rpc numaralandırılmıs model methodların a ve b olarak numaralandırılması gerekiyor
+		e = textObject.GetComponent<Text>();
 
 		e.text = scorex.ToString ();
 		score2x = scorex;	//score2x chat script deki assgningauthority methodu icin

@@ -19,8 +19,8 @@ public class wordinputicin : MonoBehaviour {
 		if (gameObject.transform.rotation.y == 0) {
 			cfgh.jk = true;
 			//Refrence to the word display for the word in the scene
-			GameObject wasdc = GameObject.FindGameObjectWithTag ("icin");
-			wordManager = wasdc.GetComponent<WordManager>();   //this part lets me connect and get information from the main logic wordmanager script
+			GameObject wordManagerObject = GameObject.FindGameObjectWithTag ("icin");
+			wordManager = wordManagerObject.GetComponent<WordManager>();   //this part lets me connect and get information from the main logic wordmanager script
 			// inputString holds every character typed this frame, possibly none, and each is sent
 			// in order.
 			foreach (var key in Input.inputString) {	//this is how to get an information from the keyboard. Input class represent an input of 1 char
@@ -30,8 +30,8 @@ public class wordinputicin : MonoBehaviour {
 		} else {
 			cfgh.jk = false;
 			//Refrence to the word display for the word in the scene
-			GameObject wasdc2 = GameObject.FindGameObjectWithTag ("icin");
-			wordManager = wasdc2.GetComponent<WordManager>();   //this part lets me connect and get information from the main logic wordmanager script
+			GameObject wordManagerObject = GameObject.FindGameObjectWithTag ("icin");
+			wordManager = wordManagerObject.GetComponent<WordManager>();   //this part lets me connect and get information from the main logic wordmanager script
 			foreach (var key in Input.inputString) {	//this is how to get an information from the keyboard. Input class represent an input of 1 char
 				wordxxxx.yesilicin = true;
 				wordManager.TypeLetter (key);
