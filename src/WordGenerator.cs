@@ -262,7 +262,7 @@ public class WordGenerator : Photon.MonoBehaviour{
                 // PhotonTargets.All runs gonder on every client, including this one, and each of
                 // them sets cx to this word. This branch does not assign cx itself, so the
                 // returned value depends on gonder having run.
-                photonView.RPC("gonder", PhotonTargets.All, (string)PhotonNetwork.player.CustomProperties["word"]);
+                photonView.RPC("gonder", PhotonTargets.All, PhotonNetwork.player.CustomProperties["word"]);
             }
             else if (zorlukicin.text == "normal")
             {

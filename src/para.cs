@@ -63,13 +63,13 @@ public class para : Photon.MonoBehaviour
 			PhotonNetwork.player.SetCustomProperties (myCustomProperties3);	//photon networkten bu hashtable readini cıkardık ki ve bunu böyle tabulasterde gosterecegiz. 
 			// The value sent is read back from the local player's properties, so the key must be
 			// there when the RPC is sent.
-			photonView.RPC ("RpcMaj", PhotonTargets.All, (int)PhotonNetwork.player.CustomProperties ["Kills"]);	//udpate yapıyor rastgele harflerin random kelimelerin sayısını update yapıyor
+			photonView.RPC ("RpcMaj", PhotonTargets.All, PhotonNetwork.player.CustomProperties ["Kills"]);	//udpate yapıyor rastgele harflerin random kelimelerin sayısını update yapıyor
 		} else {
 			axxc+=1;
 			ExitGames.Client.Photon.Hashtable myCustomProperties3x = new ExitGames.Client.Photon.Hashtable () { { "Killsx", axxc }
 			};
 			PhotonNetwork.player.SetCustomProperties (myCustomProperties3x);
-			photonView.RPC ("RpcMajx", PhotonTargets.All, (int)PhotonNetwork.player.CustomProperties ["Killsx"]);
+			photonView.RPC ("RpcMajx", PhotonTargets.All, PhotonNetwork.player.CustomProperties ["Killsx"]);
 		}
 	}
 	public void ujxx(){	//nedense bunun adı +x olmalı
@@ -77,7 +77,7 @@ public class para : Photon.MonoBehaviour
 		ExitGames.Client.Photon.Hashtable myCustomProperties3 = new ExitGames.Client.Photon.Hashtable () { { "Killsx", axxc }	//burada degerler 1 artıyor. Killsx degerinde
 		};
 		PhotonNetwork.player.SetCustomProperties (myCustomProperties3);	//photon networkten bu hashtable readini cıkardık ki ve bunu böyle tabulasterde gosterecegiz. 
-		photonView.RPC ("RpcMajx", PhotonTargets.All, (int)PhotonNetwork.player.CustomProperties ["Killsx"]);	//udpate yapıyor rastgele harflerin random kelimelerin sayısını update yapıyor
+		photonView.RPC ("RpcMajx", PhotonTargets.All, PhotonNetwork.player.CustomProperties ["Killsx"]);	//udpate yapıyor rastgele harflerin random kelimelerin sayısını update yapıyor
 	}
 
 	/// <summary>
