@@ -58,25 +58,25 @@ public class para : Photon.MonoBehaviour
 		// counts in axxc under "Killsx" and shows it in "texta".
 		if (gameObject.transform.rotation.y == 0) {	//degerler bug olasılıgından dolayı buna eşit değiştirildi
 			dxxc+=1;
-			ExitGames.Client.Photon.Hashtable myCustomProperties3 = new ExitGames.Client.Photon.Hashtable () { { "Kills", dxxc }	//burada degerler 1 artıyor. Kills degerinde
+			ExitGames.Client.Photon.Hashtable myCustomProperties = new ExitGames.Client.Photon.Hashtable () { { "Kills", dxxc }	//burada degerler 1 artıyor. Kills degerinde
 			};
-			PhotonNetwork.player.SetCustomProperties (myCustomProperties3);	//photon networkten bu hashtable readini cıkardık ki ve bunu böyle tabulasterde gosterecegiz. 
+			PhotonNetwork.player.SetCustomProperties (myCustomProperties);	//photon networkten bu hashtable readini cıkardık ki ve bunu böyle tabulasterde gosterecegiz. 
 			// The value sent is read back from the local player's properties, so the key must be
 			// there when the RPC is sent.
 			photonView.RPC ("RpcMaj", PhotonTargets.All, PhotonNetwork.player.CustomProperties ["Kills"]);	//udpate yapıyor rastgele harflerin random kelimelerin sayısını update yapıyor
 		} else {
 			axxc+=1;
-			ExitGames.Client.Photon.Hashtable myCustomProperties3x = new ExitGames.Client.Photon.Hashtable () { { "Killsx", axxc }
+			ExitGames.Client.Photon.Hashtable myCustomProperties = new ExitGames.Client.Photon.Hashtable () { { "Killsx", axxc }
 			};
-			PhotonNetwork.player.SetCustomProperties (myCustomProperties3x);
+			PhotonNetwork.player.SetCustomProperties (myCustomProperties);
 			photonView.RPC ("RpcMajx", PhotonTargets.All, PhotonNetwork.player.CustomProperties ["Killsx"]);
 		}
 	}
 	public void ujxx(){	//nedense bunun adı +x olmalı
 		axxc+=1;
-		ExitGames.Client.Photon.Hashtable myCustomProperties3 = new ExitGames.Client.Photon.Hashtable () { { "Killsx", axxc }	//burada degerler 1 artıyor. Killsx degerinde
+		ExitGames.Client.Photon.Hashtable myCustomProperties = new ExitGames.Client.Photon.Hashtable () { { "Killsx", axxc }	//burada degerler 1 artıyor. Killsx degerinde
 		};
-		PhotonNetwork.player.SetCustomProperties (myCustomProperties3);	//photon networkten bu hashtable readini cıkardık ki ve bunu böyle tabulasterde gosterecegiz. 
+		PhotonNetwork.player.SetCustomProperties (myCustomProperties);	//photon networkten bu hashtable readini cıkardık ki ve bunu böyle tabulasterde gosterecegiz. 
 		photonView.RPC ("RpcMajx", PhotonTargets.All, PhotonNetwork.player.CustomProperties ["Killsx"]);	//udpate yapıyor rastgele harflerin random kelimelerin sayısını update yapıyor
 	}
 

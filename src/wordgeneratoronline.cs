@@ -265,9 +265,9 @@ public class wordgeneratoronline : Photon.MonoBehaviour
     /// Runs on every client. It stores the word in cx and shows it in the main "TEXT" label.
     /// </summary>
     [PunRPC]
-    public void gonder(string tempstring)
+    public void gonder(string word)
     {
-        cx = tempstring;
+        cx = word;
      
       kelimegosterici.text = cx;
     }
