@@ -40,7 +40,7 @@ public class singleicingenerator : MonoBehaviour
     public int sayixicin;
     /// <summary>
     /// Acts as a once-only flag for setting sayixicin. Start sets it to 0 and the first song call
-    /// raises it to 1; no shown code sets it back.
+    /// raises it to 1; no code sets it back.
     /// </summary>
     public int sayıicinx;
     //wordListSarkı
@@ -256,7 +256,7 @@ public class singleicingenerator : MonoBehaviour
     {
         // Set to -1 so the pre-increment in sarkical makes the first word index 0.
         artan = -1;
-        // Cleared by every random pick in GetRandomWord. No shown code reads it.
+        // Cleared by every random pick in GetRandomWord. No code reads it.
         acmakapama = true;
         // Starts at 0 so the first song call records that song's last index in sayixicin.
         sayıicinx = 0;
@@ -431,7 +431,7 @@ public class singleicingenerator : MonoBehaviour
     /// </summary>
     public bool acmakapama;
     /// <summary>
-    /// No shown method reads this list. It is a mixed English word list that includes the two-word
+    /// No method reads this list. It is a mixed English word list that includes the two-word
     /// entry "fool around".
     /// </summary>
     static string[] wordList = new[] {
@@ -452,7 +452,7 @@ public class singleicingenerator : MonoBehaviour
     "infection", "delete", "premature", "wisecrack", "dismiss"
     };
     /// <summary>
-    /// No shown method reads this list. It is a mixed Turkish word list that includes the two-word
+    /// No method reads this list. It is a mixed Turkish word list that includes the two-word
     /// entry "cep telefonu" and entries that start with a capital letter.
     /// </summary>
     static string[] wordListturkish = new[] {

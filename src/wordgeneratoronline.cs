@@ -113,7 +113,7 @@ public class wordgeneratoronline : Photon.MonoBehaviour
             else
             {
                 // sayixicin is set only on the first call after Start, because sayıicinx goes to 1
-                // and nothing shown here sets it back. Switching songs later keeps the first
+                // and nothing here sets it back. Switching songs later keeps the first
                 // song's value.
                 if (sayıicinx == 0)
                 {
